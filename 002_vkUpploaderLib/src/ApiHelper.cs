@@ -31,7 +31,19 @@ namespace vkUpploaderLib
         /// </summary>
         public static List<Album> GetAlbums()
         {
-			XDocument xDoc = ExcecuteMethod(ApiMethods.GetAlbums);
+			return GetAlbumsForUserOrGroup(null);
+		}
+
+		/// <summary>
+		/// The albums of the user's own page when groupId is null or empty (a saved null reads
+		/// back empty), else of that group's.
+		/// </summary>
+		public static List<Album> GetAlbumsForUserOrGroup(string groupId)
+		{
+			ParametersCollection parameters = new ParametersCollection();
+			if (!string.IsNullOrEmpty(groupId))
+				parameters.Add("gid", groupId);
+			XDocument xDoc = ExcecuteMethod(ApiMethods.GetAlbums, parameters);
 
             XElement root = xDoc.Root;
 
@@ -48,6 +60,18 @@ namespace vkUpploaderLib
 
             return retVal;
         }
+
+		/// <summary>
+		/// The groups of the user, read by GroupsHelper.Parse.
+		/// </summary>
+		public static List<VkGroup> GetGroups()
+		{
+			ParametersCollection parameters = new ParametersCollection();
+			parameters.Add("extended", "1");
+			XDocument xDoc = ExcecuteMethod(ApiMethods.GetGroups, parameters);
+			ThrowIfError(xDoc.Root);
+			return GroupsHelper.Parse(xDoc.Root);
+		}
 	
 		/// <summary>
 		/// Turns an error response into VkException, passing error_code both in the message and as
@@ -92,23 +116,27 @@ namespace vkUpploaderLib
         #region UploadImage
         /// <summary>
         /// Three steps in order: get an upload server for the album, post the file and save it,
-        /// then fetch the saved photo's details.
+        /// then fetch the saved photo's details. A null or empty targetId is the user's own page, else the
+        /// id of a group.
         /// </summary>
-        public static Photo UploadImage(string fileName, string albumId)
+        public static Photo UploadImage(string fileName, string albumId, string targetId)
         {
-            string uploadUrl = GetUploadUrl(albumId);
+            string uploadUrl = GetUploadUrl(albumId, targetId);
            
-            string photoId = PostAndSave(uploadUrl, fileName);
+            string photoId = PostAndSave(uploadUrl, fileName, targetId);
 				
-            Photo retVal = GetPhotoDetails(photoId, albumId); 
+            Photo retVal = GetPhotoDetails(photoId, albumId, targetId); 
 
             return retVal;
         }
 
-        private static Photo GetPhotoDetails(string photoId, string albumId)
+        private static Photo GetPhotoDetails(string photoId, string albumId, string groupId)
         {
 			ParametersCollection parameters = new ParametersCollection();
-			parameters.Add("uid",AuthHelper.UserID);
+			if (string.IsNullOrEmpty(groupId))
+				parameters.Add("uid",AuthHelper.UserID);
+			else
+				parameters.Add("gid", groupId);
 			parameters.Add("aid",albumId);
 			parameters.Add("pids", photoId);
 			XDocument xDoc = ExcecuteMethod(ApiMethods.GetPhotoById,parameters);
@@ -124,7 +152,7 @@ namespace vkUpploaderLib
 		/// </summary>
 		public static string GetOriginalUrl(string photoId, string albumId)
 		{
-			Photo photo = GetPhotoDetails(photoId,albumId);
+			Photo photo = GetPhotoDetails(photoId,albumId,null);
 			
 			
 			HrefExctractor extractor = new HrefExctractor(AuthHelper.UserID, photoId);
@@ -136,11 +164,13 @@ namespace vkUpploaderLib
 		/// <summary>
 		/// The upload server replies with JSON whose fields are turned into photos.save parameters.
 		/// </summary>
-		private static string PostAndSave(string url, string fileName)
+		private static string PostAndSave(string url, string fileName, string groupId)
 		{
 			string result = HttpPostUtil.HttpUploadFile(url, fileName,"file1", "image/jpeg", null);
 
 			ParametersCollection parameters = ParseJsonString(result);
+			if (!string.IsNullOrEmpty(groupId))
+				parameters.Add("gid", groupId);
 			XDocument xDoc = ExcecuteMethod(ApiMethods.PhotosSave, parameters);
 			ThrowIfError(xDoc.Root); 
 			return xDoc.Root.Element("photo").Element("pid").Value;
@@ -148,10 +178,12 @@ namespace vkUpploaderLib
 
 		
 
-		private static string GetUploadUrl(string albumId)
+		private static string GetUploadUrl(string albumId, string groupId)
 		{
 			ParametersCollection parameters = new ParametersCollection();
 			parameters.Add("aid",albumId);
+			if (!string.IsNullOrEmpty(groupId))
+				parameters.Add("gid", groupId);
 			parameters.Add("save_big","1");
 			XDocument xDoc = ExcecuteMethod(ApiMethods.GetUploadServer,parameters);
 			XElement root = xDoc.Root;
@@ -192,8 +224,8 @@ namespace vkUpploaderLib
 		public static XDocument ExcecuteMethod(string method, ParametersCollection parameters = null)
         {
             WebClient client =  new WebClient();
-			string urlPattern = " https://api.vkontakte.ru/method/{0}.xml?uid={1}&access_token={2}&{3}";
-			string url = string.Format(urlPattern, method, AuthHelper.UserID, AuthHelper.Token, parameters != null ? parameters.ToString() : string.Empty);
+			string urlPattern = "{0}/method/{1}.xml?uid={2}&access_token={3}&{4}";
+			string url = string.Format(urlPattern, AuthHelper.ApiAddress, method, AuthHelper.UserID, AuthHelper.Token, parameters != null ? parameters.ToString() : string.Empty);
 			StreamReader reader = new StreamReader(client.OpenRead(url));
            
             string result = reader.ReadToEnd();
@@ -205,11 +237,14 @@ namespace vkUpploaderLib
 
         #region CreateAlbum
         /// <summary>
-        /// The permission values are the keys in PermissionsDictionary.
+        /// The permission values are the keys in PermissionsDictionary; a null or empty groupId creates the
+        /// album on the user's own page.
         /// </summary>
-        public static Album CreateNewAlbum(int viewPermission, int commentPermission, string name)
+        public static Album CreateNewAlbum(int viewPermission, int commentPermission, string name, string groupId)
         {
 			ParametersCollection parameters = new ParametersCollection();
+			if (!string.IsNullOrEmpty(groupId))
+				parameters.Add("gid", groupId);
 			parameters.Add("title",name);
 			parameters.Add("privacy",viewPermission.ToString());
 			parameters.Add("comment_privacy",commentPermission.ToString());

@@ -18,6 +18,8 @@ namespace vkUpploaderLib
 
 		public static string GetPhotoById = "photos.get";
 
+		public static string GetGroups = "groups.get";
+
 		[Obsolete]
 		public static string GetWallUploadServer = "photos.getWallUploadServer";
 	}

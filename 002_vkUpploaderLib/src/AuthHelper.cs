@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 using System.Linq;
 using System.Net;
@@ -13,7 +14,12 @@ namespace vkUpploaderLib
 	public class AuthHelper
     {
 		public const string AuthClientID = "YOUR_CLIENT_ID";
-		public static readonly string AuthUrl = "http://api.vkontakte.ru/oauth/authorize?client_id=" + AuthClientID + "&scope=photos&redirect_uri=http://api.vkontakte.ru/blank.html&display=popup&response_type=token";
+		/// <summary>
+		/// The API's address, from the appSettings entry ApiAddress; the method calls and the
+		/// sign-in address both start with it.
+		/// </summary>
+		public static readonly string ApiAddress = ConfigurationManager.AppSettings["ApiAddress"];
+		public static readonly string AuthUrl = ApiAddress + "/oauth/authorize?client_id=" + AuthClientID + "&scope=photos&redirect_uri=" + ApiAddress + "/blank.html&display=popup&response_type=token";
 
 		public static readonly string[] SeparatorsError = new string[] { "error=", "=", "&", "error_description", "error_reason" };
 		public static readonly string[] SeparatorsSucceed = new string[] { "access_token", "=", "&", "expires_in", "user_id" };

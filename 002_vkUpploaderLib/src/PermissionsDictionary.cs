@@ -22,5 +22,15 @@ namespace vkUpploaderLib
 		/// Comment privacy reuses the view levels through a separate copy of the list.
 		/// </summary>
 		public static IList<KeyValuePair<int, string>> PermissionsComment = new List<KeyValuePair<int, string>>(PermissionsView);
+
+		/// <summary>
+		/// A group's album takes one privacy level: everyone.
+		/// </summary>
+		public static IList<KeyValuePair<int, string>> PermissionsGroupView = new List<KeyValuePair<int, string>>()
+		{
+			new KeyValuePair<int,string>(0,StringResources.Everyone),
+		};
+
+		public static IList<KeyValuePair<int, string>> PermissionsGroupComment = new List<KeyValuePair<int, string>>(PermissionsGroupView);
 	}
 }
