@@ -113,7 +113,7 @@ namespace vkUpploaderApp
             _mainThreadHandle.Invoke(action);
         }
 
-        private bool WebUploaderOnUserAuthorizationFailed()
+        internal static bool WebUploaderOnUserAuthorizationFailed()
         {
             var result = AuthHelper.Auth();
             if (result)
