@@ -45,18 +45,16 @@ namespace vkUpploaderApp
             catch (Exception ex)
             {
                 VkException vkException = ex as VkException;
-                if (vkException != null && !isRecursiveEntry)
+                // Only a refused token leads to the sign-in; every other error reaches Exception.
+                if (vkException != null && !isRecursiveEntry && vkException.Code == VkExceptionsEnum.Authorization)
                 {
-                    if (vkException.Code == VkExceptionsEnum.Authorization)
+                    // The sign-in runs on the UI thread and blocks this task until it returns.
+                    if (OnMainThread(WebUploaderOnUserAuthorizationFailed))
                     {
-                        // The sign-in runs on the UI thread and blocks this task until it returns.
-                        if (OnMainThread(WebUploaderOnUserAuthorizationFailed))
-                        {
-                            InternalStart(fileName, deleteFile, true);
-                            // The retry call handles deletion, clipboard and Completed itself, so
-                            // this call must not repeat them.
-                            return;
-                        }
+                        InternalStart(fileName, deleteFile, true);
+                        // The retry call handles deletion, clipboard and Completed itself, so
+                        // this call must not repeat them.
+                        return;
                     }
                 }
                 else

@@ -116,8 +116,8 @@ namespace vkUpploaderLib
         #region UploadImage
         /// <summary>
         /// Three steps in order: get an upload server for the album, post the file and save it,
-        /// then fetch the saved photo's details. A null or empty targetId is the user's own page, else the
-        /// id of a group.
+        /// then fetch the saved photo's details. A null or empty targetId is the user's own page,
+        /// else the id of a group.
         /// </summary>
         public static Photo UploadImage(string fileName, string albumId, string targetId)
         {
@@ -237,8 +237,8 @@ namespace vkUpploaderLib
 
         #region CreateAlbum
         /// <summary>
-        /// The permission values are the keys in PermissionsDictionary; a null or empty groupId creates the
-        /// album on the user's own page.
+        /// The permission values are the keys in PermissionsDictionary; a null or empty groupId
+        /// creates the album on the user's own page.
         /// </summary>
         public static Album CreateNewAlbum(int viewPermission, int commentPermission, string name, string groupId)
         {

@@ -82,10 +82,12 @@ namespace vkUpploaderTests
             }
         }
 
-        [Test]
-        public void UploadErrorReachesTheExceptionEventAndTheFileIsDeleted()
+        [TestCase(null, Description = "no default album chosen yet")]
+        [TestCase("999999", Description = "an album that the API does not know")]
+        public void UploadErrorReachesTheExceptionEventAndTheFileIsDeleted(string albumId)
         {
-            Settings.Default.DefaultAlbum = null;
+            Settings.Default.DefaultAlbum = albumId == null ? null : new Album { Id = albumId };
+            Settings.Default.DefaultTargetId = null;
             string file = Path.GetTempFileName();
             string message = null;
             bool completed = false;
