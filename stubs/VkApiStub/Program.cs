@@ -24,7 +24,7 @@ namespace VkApiStub
 
 		private class StubPhoto
 		{
-			public string Id, AlbumId;
+			public string Id, AlbumId, Hash;
 			public byte[] Bytes;
 		}
 
@@ -34,7 +34,6 @@ namespace VkApiStub
 		private readonly HashSet<string> _tokens = new HashSet<string>();
 		private readonly Dictionary<string, StubAlbum> _albums = new Dictionary<string, StubAlbum>();
 		private readonly Dictionary<string, StubPhoto> _uploads = new Dictionary<string, StubPhoto>();
-		private readonly Dictionary<string, string> _uploadHashes = new Dictionary<string, string>();
 		private readonly Dictionary<string, StubPhoto> _photos = new Dictionary<string, StubPhoto>();
 		private readonly Random _random = new Random();
 		private int _nextId = 1;
@@ -258,12 +257,10 @@ namespace VkApiStub
 			if (request.QueryString["aid"] == null || !_albums.TryGetValue(request.QueryString["aid"], out album))
 				throw new ArgumentException("aid");
 			byte[] file = ReadFilePart(request, "file1");
-			StubPhoto upload = new StubPhoto { Id = NewId(), AlbumId = album.Id, Bytes = file };
-			string hash = NewSecret();
+			StubPhoto upload = new StubPhoto { Id = NewId(), AlbumId = album.Id, Bytes = file, Hash = NewSecret() };
 			_uploads.Add(upload.Id, upload);
-			_uploadHashes.Add(upload.Id, hash);
 			return string.Format("{{\"server\": \"{0}\", \"photos_list\": \"{1}\", \"aid\": \"{2}\", \"hash\": \"{3}\"}}",
-				1, upload.Id, album.Id, hash);
+				1, upload.Id, album.Id, upload.Hash);
 		}
 
 		private static byte[] ReadFilePart(HttpListenerRequest request, string name)
@@ -297,7 +294,7 @@ namespace VkApiStub
 			string uploadId = Required(query, "photos_list");
 			StubPhoto photo;
 			if (Required(query, "server") != "1" || !_uploads.TryGetValue(uploadId, out photo)
-				|| _uploadHashes[uploadId] != Required(query, "hash"))
+				|| photo.Hash != Required(query, "hash"))
 				throw new ArgumentException("server, photos_list or hash");
 			StubAlbum album = FindAlbum(query["aid"], query["gid"]);
 			if (album.Id != photo.AlbumId)
