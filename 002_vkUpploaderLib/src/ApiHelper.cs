@@ -223,16 +223,15 @@ namespace vkUpploaderLib
 		/// </summary>
 		public static XDocument ExcecuteMethod(string method, ParametersCollection parameters = null)
         {
-            WebClient client =  new WebClient();
 			string urlPattern = "{0}/method/{1}.xml?uid={2}&access_token={3}&{4}";
 			string url = string.Format(urlPattern, AuthHelper.ApiAddress, method, AuthHelper.UserID, AuthHelper.Token, parameters != null ? parameters.ToString() : string.Empty);
-			StreamReader reader = new StreamReader(client.OpenRead(url));
-           
-            string result = reader.ReadToEnd();
-
-			
-
-			return XDocument.Parse(result);
+			// Disposing the client and the reader closes the response and frees its connection.
+			using (WebClient client = new WebClient())
+			using (StreamReader reader = new StreamReader(client.OpenRead(url)))
+			{
+				string result = reader.ReadToEnd();
+				return XDocument.Parse(result);
+			}
         }
 
         #region CreateAlbum

@@ -47,9 +47,13 @@ namespace vkUpploaderLib.HttpHelpers
 			}
 			finally
 			{
-				// Stops the watchdog thread even if ShowDialog throws.
-				_isCompleted = true;
-				DisposeControls();
+				// Stops the watchdog thread even if ShowDialog throws; under the lock, so that the
+				// watchdog never reaches the disposed browser.
+				lock (_lockObject)
+				{
+					_isCompleted = true;
+					DisposeControls();
+				}
 			}
 		}
 
@@ -69,9 +73,16 @@ namespace vkUpploaderLib.HttpHelpers
 						// result is stored and the form closes.
 						lock (_lockObject)
 						{
-							_bigPictureUrl = GetLinkFromHtmlElement(extractedTag);
-							_isCompleted = true;
-							_form.Close();
+							// A link that cannot be read still ends the dialog, with no URL.
+							try
+							{
+								_bigPictureUrl = GetLinkFromHtmlElement(extractedTag);
+							}
+							finally
+							{
+								_isCompleted = true;
+								_form.Close();
+							}
 							return;
 						}
 
@@ -105,7 +116,8 @@ namespace vkUpploaderLib.HttpHelpers
 
 		/// <summary>
 		/// Watchdog: waits 2 s, then reloads the page through the UI thread whenever no navigation
-		/// has happened for 5 s, checking every 100 ms until done.
+		/// has happened for 5 s, checking every 100 ms until done. The reload is posted, not waited
+		/// for: the UI thread may itself be waiting for the lock.
 		/// </summary>
 		private void SynchronizeThreadMethed()
 		{
@@ -121,7 +133,8 @@ namespace vkUpploaderLib.HttpHelpers
 					{
 						try
 						{
-							_webBrowser.Invoke((MethodInvoker)(() => _webBrowser.Navigate(_url)));
+							if (!_isCompleted)
+								_webBrowser.BeginInvoke((MethodInvoker)(() => _webBrowser.Navigate(_url)));
 						}
 						finally
 						{
