@@ -19,7 +19,8 @@ namespace vkUpploaderLib
 		/// sign-in address both start with it.
 		/// </summary>
 		public static readonly string ApiAddress = ConfigurationManager.AppSettings["ApiAddress"];
-		public static readonly string AuthUrl = ApiAddress + "/oauth/authorize?client_id=" + AuthClientID + "&scope=photos&redirect_uri=" + ApiAddress + "/blank.html&display=popup&response_type=token";
+		public static readonly string RedirectUrl = ApiAddress + "/blank.html";
+		public static readonly string AuthUrl = ApiAddress + "/oauth/authorize?client_id=" + AuthClientID + "&scope=photos&redirect_uri=" + RedirectUrl + "&display=popup&response_type=token";
 
 		public static readonly string[] SeparatorsError = new string[] { "error=", "=", "&", "error_description", "error_reason" };
 		public static readonly string[] SeparatorsSucceed = new string[] { "access_token", "=", "&", "expires_in", "user_id" };
@@ -57,7 +58,9 @@ namespace vkUpploaderLib
 			}
 			finally
 			{
-
+				// A form shown with ShowDialog is not disposed when it closes.
+				if (_form != null)
+					_form.Dispose();
 			}
 		}
 
@@ -90,9 +93,9 @@ namespace vkUpploaderLib
 
 		private static void browser_Navigated(object sender, WebBrowserNavigatedEventArgs e)
 		{
-			// The first navigation to the authorize page itself is skipped; every later navigation
-			// is treated as the final redirect and parsed.
-			if (e.Url.ToString() == AuthUrl)
+			// The authorize page and the sign-in pages on the way are skipped; only the redirect to
+			// RedirectUrl is parsed.
+			if (!e.Url.ToString().StartsWith(RedirectUrl))
 				return;
 
 			ProcessAuthResult(e.Url.ToString());
@@ -128,10 +131,10 @@ namespace vkUpploaderLib
 			CookieContainer cookieContainer = new CookieContainer();
 			string cookie = _webBrowser.Document.Cookie;
 			// Document.Cookie holds "name=value; name2=value2"; an item without '=' is kept with
-			// an empty value.
+			// an empty value, and a value may itself hold '='.
 			foreach (string item in cookie.Split(';'))
 			{
-				string[] nameValue = item.Split('=');
+				string[] nameValue = item.Split(new[] { '=' }, 2);
 				string name = nameValue[0];
 				string value = string.Empty;
 				if (nameValue.Length > 1)

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -35,8 +36,13 @@ namespace vkUpploaderTests
         }
 
         [Test]
-        public void SignInErrorRedirectIsReadAsAnError()
+        public void SignInSkipsTheLoginPagesAndReadsAnErrorRedirect()
         {
+            string token = AuthHelper.Token;
+            MethodInfo navigated = typeof(AuthHelper).GetMethod("browser_Navigated", BindingFlags.NonPublic | BindingFlags.Static);
+            navigated.Invoke(null, new object[] { null, new WebBrowserNavigatedEventArgs(new Uri(AuthHelper.ApiAddress + "/login?act=login&soft=1")) });
+            Assert.AreEqual(token, AuthHelper.Token);
+
             Assert.IsTrue(StubSetUp.IsError("http://127.0.0.1/blank.html#error=access_denied&error_reason=user_denied&error_description=User%20denied"));
             Assert.AreEqual("access_denied", AuthHelper.Error);
             Assert.AreEqual("user_denied", AuthHelper.ErrorReason);

@@ -16,12 +16,12 @@ namespace vkUpploaderLib.HttpHelpers
 
         private void _webBrowser_Navigated(object sender, WebBrowserNavigatedEventArgs e)
         {
-            // Ignores navigation to the login page itself, so the window stays open until the
-            // browser leaves it.
-            if (e.Url.ToString() == AuthHelper.AuthUrl)
+            // Ignores the login page and the sign-in pages on the way, so the window stays open
+            // until the browser reaches the redirect.
+            if (!e.Url.ToString().StartsWith(AuthHelper.RedirectUrl))
                 return;
 
-            // Any other page closes the window; DialogResult becomes OK only when
+            // The redirect closes the window; DialogResult becomes OK only when
             // ProcessAuthResult accepts the URL.
             if (AuthHelper.ProcessAuthResult(e.Url.ToString()))
                 DialogResult = DialogResult.OK;
