@@ -112,6 +112,12 @@ namespace vkUpploaderApp
         private void mouse_Up( object sender, MouseEventArgs e )
         {
             LeftButtonDown = false;
+            // A click without a drag picks no region: it cancels, as Esc does.
+            if (CurrentBottomRight.X == CurrentTopLeft.X || CurrentBottomRight.Y == CurrentTopLeft.Y)
+            {
+                DialogResult = DialogResult.Abort;
+                return;
+            }
             SaveScreen();
             // On a modal form, setting DialogResult also closes it.
             DialogResult = DialogResult.Yes;

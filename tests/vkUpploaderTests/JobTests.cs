@@ -73,6 +73,22 @@ namespace vkUpploaderTests
         }
 
         [Test]
+        public void ClickWithoutDragCapturesNothing()
+        {
+            using (frmTray tray = new frmTray())
+            using (frmScreenRegion region = new frmScreenRegion())
+            {
+                tray.Show();
+                region.Show();
+                Application.DoEvents();
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
+                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(region, new object[] { click });
+                Assert.AreEqual(DialogResult.Abort, region.DialogResult);
+            }
+        }
+
+        [Test]
         public void RefusedTokenGivesVkExceptionWithAuthorizationCode()
         {
             string token = AuthHelper.Token;
