@@ -45,7 +45,8 @@ namespace vkUpploaderApp
             catch (Exception ex)
             {
                 VkException vkException = ex as VkException;
-                // Only a refused token leads to the sign-in; every other error reaches Exception.
+                // Only a refused token leads to the sign-in; every other error, and a refused token
+                // whose sign-in the user closed, reaches Exception.
                 if (vkException != null && !isRecursiveEntry && vkException.Code == VkExceptionsEnum.Authorization)
                 {
                     // The sign-in runs on the UI thread and blocks this task until it returns.
@@ -57,10 +58,7 @@ namespace vkUpploaderApp
                         return;
                     }
                 }
-                else
-                {
-                    Exception.Invoke(this, new ExceptionEventArgs(ex));
-                }
+                Exception.Invoke(this, new ExceptionEventArgs(ex));
             }
 
             // Reached after a failed upload too, so the file is removed whether or not a photo

@@ -104,10 +104,13 @@ namespace vkUpploaderTests
             }
         }
 
-        [TestCase(null, Description = "no default album chosen yet")]
-        [TestCase("999999", Description = "an album that the API does not know")]
-        public void UploadErrorReachesTheExceptionEventAndTheFileIsDeleted(string albumId)
+        [TestCase(null, null, Description = "no default album chosen yet")]
+        [TestCase("999999", null, Description = "an album that the API does not know")]
+        [TestCase("999999", "not-issued", Description = "a refused token, and the user closes the sign-in window")]
+        public void UploadErrorReachesTheExceptionEventAndTheFileIsDeleted(string albumId, string refusedToken)
         {
+            string token = AuthHelper.Token;
+            AuthHelper.Token = refusedToken ?? token;
             Settings.Default.DefaultAlbum = albumId == null ? null : new Album { Id = albumId };
             Settings.Default.DefaultTargetId = null;
             string file = Path.GetTempFileName();
@@ -116,7 +119,10 @@ namespace vkUpploaderTests
 
             using (Form form = new Form())
             using (NotifyIcon icon = new NotifyIcon())
+            using (System.Windows.Forms.Timer closeSignIn = new System.Windows.Forms.Timer { Interval = 100, Enabled = true })
             {
+                closeSignIn.Tick += (sender, e) => Application.OpenForms.Cast<Form>()
+                    .Where(f => f.Text.EndsWith(vkUpploaderLib.Resourses.StringResources.Auth)).ToList().ForEach(f => f.Close());
                 form.Show();
                 WebUploader uploader = new WebUploader(form, icon);
                 uploader.Exception += (sender, e) => message = e.Message;
@@ -124,6 +130,7 @@ namespace vkUpploaderTests
                 uploader.Start(file, true);
                 Pump(() => completed);
             }
+            AuthHelper.Token = token;
 
             Assert.IsNotNull(message);
             Assert.IsFalse(File.Exists(file));
