@@ -20,7 +20,7 @@ location=$(curl -s -o /dev/null -w '%{redirect_url}' \
   "$api/oauth/authorize?client_id=YOUR_CLIENT_ID&scope=photos&redirect_uri=$api/blank.html&display=popup&response_type=token")
 value() { sed "s/.*[#&]$1=\([^&]*\).*/\1/" <<<"$location"; }
 
-cp -r 001_vkUpploaderApp/bin/Debug/net48 "$work/app"
+cp -r vkUpploaderApp/bin/Debug/net48 "$work/app"
 sed -i "s|<add key=\"ApiAddress\" value=\"[^\"]*\" />|<add key=\"ApiAddress\" value=\"$api\" />|" "$work/app/vkUpploaderApp.exe.config"
 # Mono keeps user settings in $XDG_DATA_HOME/<exe>/<exe>_Url_<SHA-1 of the exe's file:// address>.
 exe=$work/app/vkUpploaderApp.exe
