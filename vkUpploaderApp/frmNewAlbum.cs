@@ -23,16 +23,16 @@ namespace vkUpploaderApp
 
             // A null group id means the user's own page, which uses its own set of view and
             // comment permission lists.
-            var isMyGroup = _groupId == null;
+            var isMyPage = _groupId == null;
 
-            if(isMyGroup)
+            if(isMyPage)
                 cbView.DataSource = PermissionsDictionary.PermissionsView;
             else
                 cbView.DataSource = PermissionsDictionary.PermissionsGroupView;
 
             cbView.DisplayMember = "Value";
 
-            if(isMyGroup)
+            if(isMyPage)
                 cbComment.DataSource = PermissionsDictionary.PermissionsComment;
             else
                 cbComment.DataSource = PermissionsDictionary.PermissionsGroupComment;

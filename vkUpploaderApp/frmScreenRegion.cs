@@ -16,19 +16,19 @@ namespace vkUpploaderApp
         public Point CurrentTopLeft = new Point();
         private Graphics _graphics;
         private readonly Pen EraserPen = new Pen(Color.FromArgb(255, 255, 192),1);
-        private readonly Pen MyPen = new Pen(Color.Blue,1);
+        private readonly Pen FramePen = new Pen(Color.Blue,1);
         private string ScreenPath;
 
         public frmScreenRegion()
         {
             InitializeComponent();
 
-            MouseDown += mouse_Click;
+            MouseDown += mouse_Down;
             MouseUp += mouse_Up;
             MouseMove += mouse_Move;
 
 
-            MyPen.DashStyle = DashStyle.Dot;
+            FramePen.DashStyle = DashStyle.Dot;
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace vkUpploaderApp
             }
         }
 
-        private void mouse_Click( object sender, MouseEventArgs e )
+        private void mouse_Down( object sender, MouseEventArgs e )
         {
             // Painting the form's own background colour erases the rectangle left from an earlier
             // drag.
@@ -105,7 +105,7 @@ namespace vkUpploaderApp
                 
 
 
-                _graphics.DrawRectangle(MyPen, CurrentTopLeft.X , CurrentTopLeft.Y, CurrentBottomRight.X- CurrentTopLeft.X,CurrentBottomRight.Y-CurrentTopLeft.Y );
+                _graphics.DrawRectangle(FramePen, CurrentTopLeft.X , CurrentTopLeft.Y, CurrentBottomRight.X- CurrentTopLeft.X,CurrentBottomRight.Y-CurrentTopLeft.Y );
             }
         }
 

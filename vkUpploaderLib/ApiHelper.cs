@@ -198,12 +198,12 @@ namespace vkUpploaderLib
 		/// </summary>
 		private static ParametersCollection ParseJsonString(string jsonString)
         {
-			string[] retVal =  jsonString.Split(new string[] { "{", "}", ", " }, StringSplitOptions.RemoveEmptyEntries);
+			string[] fields =  jsonString.Split(new string[] { "{", "}", ", " }, StringSplitOptions.RemoveEmptyEntries);
 
-			string server = Regex.Split(retVal[0], "\"*\"")[3];
-			string photoList = Regex.Split(retVal[1], "\"*\"")[3];
-			string albumId =Regex.Split(retVal[2], "\"*\"")[3];
-			string hash = Regex.Split(retVal[3], "\"*\"")[3];
+			string server = Regex.Split(fields[0], "\"*\"")[3];
+			string photoList = Regex.Split(fields[1], "\"*\"")[3];
+			string albumId =Regex.Split(fields[2], "\"*\"")[3];
+			string hash = Regex.Split(fields[3], "\"*\"")[3];
 
 			ParametersCollection parameters = new ParametersCollection();
 			parameters.Add("aid", albumId);

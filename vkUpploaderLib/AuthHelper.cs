@@ -75,7 +75,7 @@ namespace vkUpploaderLib
 			_webBrowser.Dock = DockStyle.Fill;
 			_form.Controls.Add(_webBrowser);
 
-			_form.Shown += new EventHandler(f_Shown);
+			_form.Shown += new EventHandler(form_Shown);
 
 			_form.Width = 800;
 			_form.Height = 400;
@@ -86,7 +86,7 @@ namespace vkUpploaderLib
 			_form.ShowDialog();
 		}
 
-		private static void f_Shown(object sender, EventArgs e)
+		private static void form_Shown(object sender, EventArgs e)
 		{
 			_webBrowser.Navigate(AuthUrl);
 		}
@@ -140,10 +140,10 @@ namespace vkUpploaderLib
 				if (nameValue.Length > 1)
 					value = nameValue[1];
 
-				var domain = "/";
-				var path = ".vkontakte.ru";
+				var path = "/";
+				var domain = ".vkontakte.ru";
 
-				cookieContainer.Add(new Cookie(name.Trim(), value.Trim(), domain, path)); 
+				cookieContainer.Add(new Cookie(name.Trim(), value.Trim(), path, domain)); 
 			}
 			return cookieContainer;
 
