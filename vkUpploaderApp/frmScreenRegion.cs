@@ -66,7 +66,7 @@ namespace vkUpploaderApp
         {
             // Painting the form's own background colour erases the rectangle left from an earlier
             // drag.
-            _graphics.Clear( Color.FromArgb( 255, 255, 192 ) );
+            _graphics.Clear( BackColor );
             LeftButtonDown = true;
             // Mouse positions are in screen coordinates, as is Cursor.Position, but they are drawn
             // to the form as client coordinates.

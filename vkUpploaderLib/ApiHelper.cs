@@ -125,9 +125,7 @@ namespace vkUpploaderLib
            
             string photoId = PostAndSave(uploadUrl, fileName, targetId);
 				
-            Photo retVal = GetPhotoDetails(photoId, albumId, targetId); 
-
-            return retVal;
+            return GetPhotoDetails(photoId, albumId, targetId);
         }
 
         private static Photo GetPhotoDetails(string photoId, string albumId, string groupId)
@@ -141,9 +139,7 @@ namespace vkUpploaderLib
 			parameters.Add("pids", photoId);
 			XDocument xDoc = ExcecuteMethod(ApiMethods.GetPhotoById,parameters);
 			ThrowIfError(xDoc.Root);
-			XElement element = xDoc.Root.Element("photo");
-			Photo photo = new Photo(element);
-			return photo;
+			return new Photo(xDoc.Root.Element("photo"));
         }
 
 		/// <summary>
@@ -152,12 +148,11 @@ namespace vkUpploaderLib
 		/// </summary>
 		public static string GetOriginalUrl(string photoId, string albumId)
 		{
-			Photo photo = GetPhotoDetails(photoId,albumId,null);
+			GetPhotoDetails(photoId,albumId,null);
 			
 			
 			HrefExctractor extractor = new HrefExctractor(AuthHelper.UserID, photoId);
-			string url = extractor.GetOriginalUrl(AuthHelper.UserID, photoId);
-			return url;
+			return extractor.GetOriginalUrl(AuthHelper.UserID, photoId);
 		}
       
 

@@ -19,8 +19,8 @@ namespace vkUpploaderLib
                     continue;
 
                 var g = new VkGroup(){
-                    Name = el.Element(XName.Get("name")).Value,
-                    Id = el.Element(XName.Get("gid")).Value
+                    Name = el.Element("name").Value,
+                    Id = el.Element("gid").Value
                 };
 
                 result.Add(g);

@@ -5,6 +5,7 @@
 // Usage: VkApiStub.exe <port> [<user id> [<group name> ...]]
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -185,7 +186,7 @@ namespace VkApiStub
 			}
 		}
 
-		private static string Required(System.Collections.Specialized.NameValueCollection query, string name)
+		private static string Required(NameValueCollection query, string name)
 		{
 			string value = query[name];
 			if (string.IsNullOrEmpty(value))
@@ -213,7 +214,7 @@ namespace VkApiStub
 			return album;
 		}
 
-		private XElement CreateAlbum(System.Collections.Specialized.NameValueCollection query)
+		private XElement CreateAlbum(NameValueCollection query)
 		{
 			string title = Required(query, "title");
 			int privacy, commentPrivacy;
@@ -289,7 +290,7 @@ namespace VkApiStub
 		/// Adds the uploaded file to the album when server, photos_list, aid and hash are the ones
 		/// that the upload returned.
 		/// </summary>
-		private XElement SavePhoto(System.Collections.Specialized.NameValueCollection query)
+		private XElement SavePhoto(NameValueCollection query)
 		{
 			string uploadId = Required(query, "photos_list");
 			StubPhoto photo;
