@@ -7,7 +7,7 @@ using vkUpploaderLib.Objects;
 namespace vkUpploaderTests
 {
     /// <summary>
-    /// The rules that the jobs rest on: error codes, the largest link and the query string.
+    /// The rules that the features rest on: error codes, the largest link and the query string.
     /// </summary>
     [TestFixture]
     public class RuleTests

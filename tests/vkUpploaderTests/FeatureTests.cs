@@ -17,10 +17,10 @@ using vkUpploaderLib.Objects;
 namespace vkUpploaderTests
 {
     /// <summary>
-    /// One test a job, through the program's own classes, against the API stand-in.
+    /// One test for each feature, through the program's own classes, against the API stand-in.
     /// </summary>
     [TestFixture, Apartment(ApartmentState.STA)]
-    public class JobTests
+    public class FeatureTests
     {
         [Test]
         public void StartTakesTheSavedSignInWhileItHasNotExpired()
