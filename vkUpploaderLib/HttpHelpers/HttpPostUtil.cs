@@ -12,10 +12,10 @@ namespace vkUpploaderLib.HttpHelpers
 	public static class HttpPostUtil
 	{
 		/// <summary>
-		/// Sends nvc's fields (when nvc is not null) and the file under paramName with the given
-		/// content type; returns the body of the reply.
+		/// Sends the form fields (when fields is not null) and the file under paramName with the
+		/// given content type; returns the body of the reply.
 		/// </summary>
-		public static string HttpUploadFile(string url, string file, string paramName, string contentType, NameValueCollection nvc)
+		public static string HttpUploadFile(string url, string file, string paramName, string contentType, NameValueCollection fields)
 		{
 			string boundary = "---------------------------" + DateTime.Now.Ticks.ToString("x");
 			byte[] boundaryBytes = Encoding.ASCII.GetBytes("\r\n--" + boundary + "\r\n");
@@ -26,13 +26,13 @@ namespace vkUpploaderLib.HttpHelpers
 
 			using (Stream stream = request.GetRequestStream())
 			{
-				if (nvc != null)
+				if (fields != null)
 				{
-					foreach (string key in nvc.Keys)
+					foreach (string key in fields.Keys)
 					{
 						stream.Write(boundaryBytes, 0, boundaryBytes.Length);
 						byte[] field = Encoding.UTF8.GetBytes(string.Format(
-							"Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}", key, nvc[key]));
+							"Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}", key, fields[key]));
 						stream.Write(field, 0, field.Length);
 					}
 				}
